@@ -1,0 +1,5 @@
+#:project ../src/LogFileLogging.csproj
+foreach (string logInformation in args)
+{
+    LogFileLogging.Main.checkForLogFile(logInformation);
+}
